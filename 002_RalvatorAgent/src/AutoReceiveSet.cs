@@ -1994,7 +1994,6 @@ namespace Ralvator.Agent
 
 		private void btnCancel_Click(object sender, EventArgs e)
 		{
-            this.Dispose();
             this.Close();
 		}
 

@@ -1397,7 +1397,6 @@ namespace Ralvator.Agent
                 ConfXmlAgent.confWrite(ConfXmlAgent.ConfType.Default, "DBTableInfo", uConfData);
                 SocketTran.Tran(ServiceType.Agent, ConfXmlAgent.ConfType.Default);
 
-                Dispose();
                 Close();
             }
             catch { }
@@ -1438,7 +1437,6 @@ namespace Ralvator.Agent
                 ConfXmlAgent.confWrite(ConfXmlAgent.ConfType.Default, "DBTableUpdateSaveInfo", uConfData);
                 SocketTran.Tran(ServiceType.Agent, ConfXmlAgent.ConfType.Default);
 
-                Dispose();
                 Close();
             }
             finally
@@ -1475,7 +1473,6 @@ namespace Ralvator.Agent
                 ConfXmlAgent.confWrite(ConfXmlAgent.ConfType.Default, "DBTableAddSaveInfo", uConfData);
                 SocketTran.Tran(ServiceType.Agent, ConfXmlAgent.ConfType.Default);
 
-                Dispose();
                 Close();
             }
             finally
@@ -1509,7 +1506,6 @@ namespace Ralvator.Agent
                 ConfXmlAgent.confWrite(ConfXmlAgent.ConfType.Default, "DBTableNullINfo", uConfData);
                 SocketTran.Tran(ServiceType.Agent, ConfXmlAgent.ConfType.Default);
 
-                Dispose();
                 Close();
             }
             finally
@@ -1540,7 +1536,6 @@ namespace Ralvator.Agent
                 ConfXmlAgent.confWrite(ConfXmlAgent.ConfType.Default, "EBillDataIndexColumn", uConfData);
                 SocketTran.Tran(ServiceType.Agent, ConfXmlAgent.ConfType.Default);
 
-                Dispose();
                 Close();
             }
             finally

@@ -713,8 +713,6 @@ namespace Ralvator.Agent {
                 // open.
                 SocketTran.Tran(ServiceType.Client, ConfXmlAgent.ConfType.TranData);
 
-                // Dispose runs before Close.
-                Dispose();
                 Close();
             }
             catch (Exception ex) {

@@ -33,13 +33,20 @@ namespace Ralvator.Agent.Tests
             return new ConfXmlAgent().confRead(type, section, key);
         }
 
-        /// <summary>Opens the dialog from its menu, edits and OKs it, then reopens it from the menu.</summary>
+        /// <summary>
+        /// Opens the dialog from the shown main form's menu, edits and OKs it, then reopens it from the menu
+        /// and cancels it; the main form is enabled again after each.
+        /// </summary>
         private void RoundTrip<T>(string menu, Action<T> edit, Action<T> reopened) where T : Form
         {
+            __Home.Show();
             UiDriver ui = new UiDriver().On<T>(f => { edit(f); OK(f); });
             ui.Run(() => UiDriver.Click(__Home, menu));
             Assert.Empty(ui.Messages);
-            new UiDriver().On<T>(reopened).Run(() => UiDriver.Click(__Home, menu));
+            Assert.True(__Home.Enabled);
+            new UiDriver().On<T>(f => { reopened(f); C<Button>(f, "btnCancel").PerformClick(); })
+                .Run(() => UiDriver.Click(__Home, menu));
+            Assert.True(__Home.Enabled);
         }
 
         [Fact]
