@@ -628,11 +628,11 @@ namespace Ralvator.Agent {
                 rbtnAfterDate.Enabled = cbxDate.Checked;
                 rbtnDatePeriod.Enabled = cbxDate.Checked;
 
-                // These follow cbxDate only, so both date modes' pickers can be enabled together
-                // here until a date radio button changes again.
-                dTimePicAfterDate.Enabled = cbxDate.Checked;
-                dTimePicFromDate.Enabled = cbxDate.Checked;
-                dTimePicToDate.Enabled = cbxDate.Checked;
+                // These follow cbxDate and the chosen date radio button, so only one date mode's
+                // pickers are enabled here.
+                dTimePicAfterDate.Enabled = cbxDate.Checked && rbtnAfterDate.Checked;
+                dTimePicFromDate.Enabled = cbxDate.Checked && rbtnDatePeriod.Checked;
+                dTimePicToDate.Enabled = cbxDate.Checked && rbtnDatePeriod.Checked;
             }
             else {
                 controlSetToggle(false);

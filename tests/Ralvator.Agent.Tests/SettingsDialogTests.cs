@@ -207,6 +207,10 @@ namespace Ralvator.Agent.Tests
                     C<RadioButton>(f, "rbtnChoiceGet").Checked = true;
                     C<CheckBox>(f, "cbxBNumber").Checked = true;
                     C<TextBox>(f, "tbxBNumber").Text = "1234567890";
+                    C<CheckBox>(f, "cbxDate").Checked = true;
+                    C<RadioButton>(f, "rbtnAfterDate").Checked = true;
+                    C<RadioButton>(f, "rbtnAllGet").Checked = true;
+                    C<RadioButton>(f, "rbtnChoiceGet").Checked = true;
                 },
                 f =>
                 {
@@ -214,6 +218,7 @@ namespace Ralvator.Agent.Tests
                     Assert.True(C<CheckBox>(f, "cbxBNumber").Checked);
                     Assert.Equal("1234567890", C<TextBox>(f, "tbxBNumber").Text);
                     Assert.False(C<CheckBox>(f, "cbxManID").Checked);
+                    Assert.Equal("", Read(ConfXmlAgent.ConfType.TranData, "EBillDataSearchInfo", "ItemKind4"));
                 });
         }
 
