@@ -797,8 +797,8 @@ namespace Ralvator.Agent
                 MessageBox.Show(this, "데이터 가져오기 " + strSuccMsg, "데이터 가져오기를 완료하였습니다.", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
                 panelMessage.Hide();
                 // The new database path is derived from tbxFileName.Text. Changing the selection
-                // of a radio button clears that box, but buttons are disabled only while the panel
-                // is shown, not during the whole run.
+                // of a radio button clears that box only when no import is running, so the box
+                // still holds the imported path here.
                 User_DbConfigInfo(tbxFileName.Text);
 
                 // XlsToMdb, TextToMdb count 값이 항상 reset 되도록 tacs 재시작
@@ -874,7 +874,10 @@ namespace Ralvator.Agent
 
         private void rbSelect_CheckedChanged(object sender, EventArgs e)
         {
-            tbxFileName.Text = "";
+            if (!ImportBGW.IsBusy)
+            {
+                tbxFileName.Text = "";
+            }
 
             if (rbTextUpload.Checked && rbtnSaleBill.Checked) {
                 lbLoadInfo.Visible = true;
