@@ -287,8 +287,8 @@ namespace Ralvator.Agent
 
         /// <summary>
         /// The configuration is always saved first, and a failed save stops everything else. Text
-        /// output takes precedence over the ESero check, so with cbSaveText checked a text sample
-        /// is written even when ESero is selected. ESero skips the Excel sample.
+        /// output is written only when the small invoice type is selected and cbSaveText is
+        /// checked. ESero skips the Excel sample.
         /// </summary>
         private void btnOK_Click(object sender, EventArgs e)
         {
@@ -298,9 +298,9 @@ namespace Ralvator.Agent
                 return;
             }
 
-            // Hiding cbSaveText does not clear it; this reads Checked whether or not the box is
-            // visible.
-            if (cbSaveText.Checked)
+            // Hiding cbSaveText does not clear it, so the small invoice type must also be
+            // selected.
+            if (SaleEBil_SmallUseCB.Checked && cbSaveText.Checked)
             {
                 UserSetToText();
                 return;
