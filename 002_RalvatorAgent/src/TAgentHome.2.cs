@@ -395,7 +395,7 @@ namespace Ralvator.Agent
                 }
                 catch (Exception ex)
                 {
-
+                    NextDataYN = false;
                     MessageBox.Show(ex.Message);
                 }
                 finally
@@ -789,6 +789,7 @@ namespace Ralvator.Agent
                 }
                 catch (Exception ex)
                 {
+                    NextDataYN = false;
                     MessageBox.Show(ex.Message);
                 }
                 finally
@@ -865,7 +866,7 @@ namespace Ralvator.Agent
                 lblTCntNew.Text = dr[1].ToString();
                 lblECntNew.Text = dr[2].ToString();
 
-                if (dr[4].ToString() == "02")
+                if (dr[5].ToString() == "02")
                 {
                     MessageBox.Show(this, dr[3].ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
