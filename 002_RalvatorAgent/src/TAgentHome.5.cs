@@ -228,7 +228,7 @@ namespace Ralvator.Agent
                             }
                             catch (Exception ex)
                             {
-                                ex.Message.ToString();
+                                bkwFileLoad.ReportProgress(0, ex.Message);
                             }
                             finally
                             {
@@ -260,9 +260,10 @@ namespace Ralvator.Agent
 
             // Any failure here, including a non-numeric Port that makes int.Parse throw, is
             // swallowed. The worker loop then tries again after its five-minute sleep.
+            Core.FtpClient ftp = null;
             try
             {
-                Core.FtpClient ftp = new Core.FtpClient(ftpServerIP, username, password, 1000, int.Parse(port));
+                ftp = new Core.FtpClient(ftpServerIP, username, password, 1000, int.Parse(port));
                 ftp.Login();
                 ftp.ChangeDir(Down_S);
                 foreach (string file in ftp.GetFileList())
@@ -310,7 +311,10 @@ namespace Ralvator.Agent
 
                 ftp.Close();
             }
-            catch { }
+            catch
+            {
+                if (ftp != null) { try { ftp.Close(); } catch { } }
+            }
         }
 
 
