@@ -2255,6 +2255,7 @@ namespace Ralvator.Agent
             // 
             // bkwCommand
             // 
+            this.bkwCommand.WorkerSupportsCancellation = true;
             this.bkwCommand.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bkwCommand_DoWork);
             this.bkwCommand.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bkwCommand_RunWorkerCompleted);
             // 

@@ -660,7 +660,7 @@ namespace Ralvator.Agent
                     // The attachment pairing applies only in the tax-invoice section. Other
                     // sections send serial numbers alone.
                     if (strSection == "세금계산서"
-                        && dGViewMass.Rows[i].Cells["첨부파일일련번호"] != null
+                        && dGViewMass.Columns["첨부파일일련번호"] != null
                         && dGViewMass.Rows[i].Cells["첨부파일일련번호"].Value.ToString().Length > 0)
                     {
                         strCheckBoxes += "|" + dGViewMass.Rows[i].Cells["첨부파일일련번호"].Value.ToString();
@@ -687,7 +687,7 @@ namespace Ralvator.Agent
                     strCheckBoxes += dGViewIssue.Rows[i].Cells["일련번호"].Value.ToString();
 
                     if (strSection == "세금계산서"
-                        && dGViewIssue.Rows[i].Cells["첨부파일일련번호"] != null
+                        && dGViewIssue.Columns["첨부파일일련번호"] != null
                         && dGViewIssue.Rows[i].Cells["첨부파일일련번호"].Value.ToString().Length > 0)
                     {
                         strCheckBoxes += "|" + dGViewIssue.Rows[i].Cells["첨부파일일련번호"].Value.ToString();
@@ -713,14 +713,9 @@ namespace Ralvator.Agent
 
                 if (result == DialogResult.Yes)
                 {
-                    while (bkwCommand.IsBusy == true)
-                    {
-                        bkwCommand.CancelAsync();
-                    }
-
-                    // RunWorkerAsync throws if the worker is still busy, so it is called here only
-                    // after the loop above has finished.
-                    bkwCommand.RunWorkerAsync("btnDataLoad_Click");
+                    // RunWorkerAsync throws if the worker is still busy, so the new job is started
+                    // only once the running one has completed.
+                    RestartCommandAfterCancel("btnDataLoad_Click");
                 }
             }
             else
@@ -737,18 +732,34 @@ namespace Ralvator.Agent
 
                 if (result == DialogResult.Yes)
                 {
-                    while (bkwCommand.IsBusy == true)
-                    {
-                        bkwCommand.CancelAsync();
-                    }
-
-                    bkwCommand.RunWorkerAsync("btnTrans_Click");
+                    RestartCommandAfterCancel("btnTrans_Click");
                 }
             }
             else
             {
                 bkwCommand.RunWorkerAsync("btnTrans_Click");
             }
+        }
+
+        private void RestartCommandAfterCancel(string command)
+        {
+            // The running job may have completed while the question was shown.
+            if (bkwCommand.IsBusy == false)
+            {
+                bkwCommand.RunWorkerAsync(command);
+                return;
+            }
+            RunWorkerCompletedEventHandler restart = null;
+            restart = delegate(object s, RunWorkerCompletedEventArgs ev)
+            {
+                bkwCommand.RunWorkerCompleted -= restart;
+                if (bkwCommand.IsBusy == false)
+                {
+                    bkwCommand.RunWorkerAsync(command);
+                }
+            };
+            bkwCommand.RunWorkerCompleted += restart;
+            bkwCommand.CancelAsync();
         }
 
         private void btnDataCallIssue_Click(object sender, EventArgs e)
@@ -759,12 +770,7 @@ namespace Ralvator.Agent
 
                 if (result == DialogResult.Yes)
                 {
-                    while (bkwCommand.IsBusy == true)
-                    {
-                        bkwCommand.CancelAsync();
-                    }
-
-                    bkwCommand.RunWorkerAsync("btnDataCallIssue_Click");
+                    RestartCommandAfterCancel("btnDataCallIssue_Click");
                 }
             }
             else
@@ -781,12 +787,7 @@ namespace Ralvator.Agent
 
                 if (result == DialogResult.Yes)
                 {
-                    while (bkwCommand.IsBusy == true)
-                    {
-                        bkwCommand.CancelAsync();
-                    }
-
-                    bkwCommand.RunWorkerAsync("btnSendIssue_Click");
+                    RestartCommandAfterCancel("btnSendIssue_Click");
                 }
             }
             else
@@ -803,12 +804,7 @@ namespace Ralvator.Agent
 
                 if (result == DialogResult.Yes)
                 {
-                    while (bkwCommand.IsBusy == true)
-                    {
-                        bkwCommand.CancelAsync();
-                    }
-
-                    bkwCommand.RunWorkerAsync("btnFileDownload_Click");
+                    RestartCommandAfterCancel("btnFileDownload_Click");
                 }
             }
             else

@@ -197,6 +197,26 @@ namespace Ralvator.Agent.Tests
             Assert.Equal("51", C<Label>("lblTCntNew").Text);
             Assert.Equal("1", C<Label>("lblECntNew").Text);
             Assert.Equal(new[] { "T052", "T-T052", "공급상사", "받는상사", "거래처 이메일 없음" }, errorRow);
+
+            // 불러오는 중에 다시 누르고 "예": 진행 중인 작업이 끝난 뒤 새로 불러온다
+            BackgroundWorker bkw = C<BackgroundWorker>("bkwCommand");
+            int done = 0;
+            bkw.RunWorkerCompleted += (s, e) => done++;
+            ui = new UiDriver { Answer = DialogResult.Yes }.On<ViewErrorList>(f => { }).On<ViewErrorList>(f => { });
+            ui.Run(() =>
+            {
+                C<Button>("btnDataLoad").PerformClick();
+                C<Button>("btnDataLoad").PerformClick();
+                DateTime until = DateTime.Now.AddSeconds(60);
+                while (done < 2 && DateTime.Now < until)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(20);
+                }
+            });
+            Assert.Equal(2, done);
+            Assert.Equal(new[] { "진행중인 작업이 끝나지 않았습니다. 기존 작업을 중단하고 진행하시겠습니까?" }, ui.Messages);
+            Assert.Equal(51, Keys("dGViewMass").Count);
         }
 
         [Fact]
