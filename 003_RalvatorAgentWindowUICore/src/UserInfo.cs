@@ -12,7 +12,7 @@ namespace Ralvator.Agent.Window.UI.Core
         public static String UserID
         {
             get { return ConfigurationManager.AppSettings["userID"]; }
-            set { ConfigurationManager.AppSettings["userID"] = value; }
+            set { SaveSetting("userID", value); }
         }
 
         /// <summary>
@@ -21,7 +21,16 @@ namespace Ralvator.Agent.Window.UI.Core
         public static String Password
         {
             get { return ConfigurationManager.AppSettings["password"]; }
-            set { ConfigurationManager.AppSettings["password"] = value; }
+            set { SaveSetting("password", value); }
+        }
+
+        private static void SaveSetting(String key, String value)
+        {
+            Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+            config.AppSettings.Settings.Remove(key);
+            config.AppSettings.Settings.Add(key, value);
+            config.Save(ConfigurationSaveMode.Modified);
+            ConfigurationManager.RefreshSection("appSettings");
         }
 
     }
