@@ -80,6 +80,7 @@ namespace Ralvator.Agent.TacsManager
         public static void setstrTacsPath(String strPath)
         {
             _strTacsPath = strPath;
+            SingleCert.setstrTacsPath(_strTacsPath);
         }
 
         public static void setstrCommand(String strCmd)
@@ -220,7 +221,7 @@ namespace Ralvator.Agent.TacsManager
                         matchProc = Process.GetProcessById(p.Id);
                         javaStartTime = p.StartTime;
 
-                        // Compares the java start time and that time plus one second against the
+                        // Compares the java start time and that time minus one second against the
                         // cmd start time, as text at one-second resolution, to allow a small
                         // launch delay.
                         for (int i = 1; i <= 2; i++) //75일경우 team viewer java2 있음
@@ -240,7 +241,7 @@ namespace Ralvator.Agent.TacsManager
                                 break;
                             }
 
-                            javaStartTime = javaStartTime.AddSeconds(1);
+                            javaStartTime = javaStartTime.AddSeconds(-1);
                         }
                     }
                 }
@@ -298,9 +299,9 @@ namespace Ralvator.Agent.TacsManager
             }
             catch (Exception ex)
             {
-                // A load failure is only shown to the user; Save below still runs on the unloaded
-                // document.
+                // A load failure is only shown to the user; nothing is saved in that case.
                 MessageBox.Show(ex.ToString());
+                return;
             }
             xdoc.Save(appPath);
         }
@@ -502,7 +503,7 @@ namespace Ralvator.Agent.TacsManager
         public static void KillPrevTACS()
         {
             try {
-                Process[] all_java = Process.GetProcessesByName("java.exe");
+                Process[] all_java = Process.GetProcessesByName("java");
 
                 //프로그램을 끄는게아니라 창을 없엔다. 
                 //xxxx.exe 같은 경우 창을 닫아도 안 종료되는 경우도 있어서.
@@ -662,7 +663,7 @@ namespace Ralvator.Agent.TacsManager
                                 break;
                             }
 
-                            javaStartTime = javaStartTime.AddSeconds(1);
+                            javaStartTime = javaStartTime.AddSeconds(-1);
                         }
                         // Stops after the first killed match so only one java process is ended.
                         if (bSucc)
