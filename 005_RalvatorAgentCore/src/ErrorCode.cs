@@ -695,6 +695,15 @@ namespace Ralvator.Agent.Core
                 case ErrorCode.PUB_ERR_EBILLDB_INVALID_BROKERCOREGNO:
                     strErrMsg = "[IssuerCoRegNo] 위수탁자 사업자 등록번호가 올바르지 않습니다.";
                     break;
+                case ErrorCode.PUB_ERR_EBILLDB_INVALID_CUSTOMS1:
+                    strErrMsg = "[Customs] 1.1.6.1.8.종과세세금계산서와 1.1.6.1.9.위수탁세금계산서는 과세구분이 '1'이이여야 합니다.";
+                    break;
+                case ErrorCode.PUB_ERR_EBILLDB_INVALID_CUSTOMS2:
+                    strErrMsg = "[Customs] 1.1.6.1.10.면세세금계산서는 과세구분이 '3'이여야 합니다.";
+                    break;
+                case ErrorCode.PUB_ERR_EBILLDB_INVALID_CUSTOMS3:
+                    strErrMsg = "[Customs] 1.1.6.1.11.영세세금계산서는 과세구분이 '2'이여야 합니다.";
+                    break;
                 case ErrorCode.PUB_ERR_EBILLXML_NULL_DOCCODE:
                     strErrMsg = " XML의 증서코드 Attribute에 값이 없습니다.";
                     break;
