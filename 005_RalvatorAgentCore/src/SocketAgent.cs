@@ -136,24 +136,23 @@ namespace Ralvator.Agent.Core
 
                 NetworkStream ns = new NetworkStream(sock);
                 string strSendData = __strTrenData;
-                // The frame length was counted in code page 949, but the bytes are sent in
-                // Encoding.Default. The prefix matches the payload only when the two encodings
-                // produce the same bytes.
-                int n = sock.Send(System.Text.Encoding.Default.GetBytes(strSendData));
+                // The frame is sent in code page 949, the same encoding used to count the
+                // length prefix, so the prefix matches the payload bytes.
+                int n = sock.Send(System.Text.Encoding.GetEncoding(949).GetBytes(strSendData));
 
                 //-수신
                 buf = new byte[12];
                 txtRecv = string.Empty;
 
-                // A single Receive may return fewer than 12 bytes. The check below only looks at
-                // the last three characters of the buffer.
-                int n1 = sock.Receive(buf);             // recvsize: 12, status: OK, recvdata: 00000034ACK
+                // Receiving repeats until 12 bytes arrive or the peer closes. The check below only
+                // looks at the last three characters of the buffer.
+                int n1 = ReceiveAll(sock, buf);             // recvsize: 12, status: OK, recvdata: 00000034ACK
                 txtRecv = System.Text.Encoding.Default.GetString(buf);
 
                 if (txtRecv.Substring(txtRecv.Length - 3) == "ACK")
                 {
                     buf2 = new byte[8];
-                    int n2 = sock.Receive(buf2);    // recvsize: 8, status: OK, recvdata: 00001266
+                    int n2 = ReceiveAll(sock, buf2);    // recvsize: 8, status: OK, recvdata: 00001266
                     string data = System.Text.Encoding.Default.GetString(buf2);
 
                     // This is the reply length in bytes. A negative value is rejected. A
@@ -219,6 +218,19 @@ namespace Ralvator.Agent.Core
             }
 
             return ret;
+        }
+
+        private static int ReceiveAll(Socket sock, byte[] buffer)
+        {
+            int total = 0;
+            while (total < buffer.Length)
+            {
+                int r = sock.Receive(buffer, total, buffer.Length - total, SocketFlags.None);
+                if (r <= 0)
+                    break;
+                total += r;
+            }
+            return total;
         }
     }
 }

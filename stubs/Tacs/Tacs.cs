@@ -98,7 +98,7 @@ namespace Ralvator.Tacs
                     string strReply;
                     lock (__DbLock)
                     {
-                        strReply = TacsReply.Answer(ReceiveRequest(sock));
+                        strReply = TacsReply.Answer(ReceiveRequest(sock, nLength));
                     }
 
                     byte[] body = Encoding.Default.GetBytes(strReply);
@@ -119,35 +119,12 @@ namespace Ralvator.Tacs
         }
 
         /// <summary>
-        /// 요청 본문: 길이는 CP949 바이트 수로 오지만 본문은 에이전트의 Encoding.Default 이므로
-        /// 길이 대신 닫는 태그(또는 더 오지 않음)까지 읽는다.
+        /// 요청 본문: 앞의 길이만큼의 CP949 바이트.
         /// </summary>
-        private static string ReceiveRequest(Socket sock)
+        private static string ReceiveRequest(Socket sock, int nLength)
         {
-            MemoryStream ms = new MemoryStream();
-            byte[] buf = new byte[8192];
-            while (true)
-            {
-                int n;
-                try
-                {
-                    n = sock.Receive(buf);
-                }
-                catch (SocketException)
-                {
-                    break;
-                }
-                if (n <= 0)
-                {
-                    break;
-                }
-                ms.Write(buf, 0, n);
-                if (Encoding.Default.GetString(ms.ToArray()).TrimEnd().EndsWith("</ebconnector_rule>"))
-                {
-                    break;
-                }
-            }
-            return Encoding.Default.GetString(ms.ToArray());
+            byte[] body = Receive(sock, nLength);
+            return body == null ? string.Empty : Encoding.GetEncoding(949).GetString(body);
         }
 
         private static byte[] Receive(Socket sock, int nCount)
