@@ -279,7 +279,7 @@ namespace Ralvator.Agent.Core
                 if (root != null)
                 {
                     XmlNode node = null;
-                    node = root.SelectSingleNode(@"/ebconnector_rule/info/pkid");
+                    node = root.SelectSingleNode(@"/ebconnector_rule/info/@pkid | /ebconnector_rule/info/pkid");
                     node.InnerText = strpkidValue;
                 }
             }
