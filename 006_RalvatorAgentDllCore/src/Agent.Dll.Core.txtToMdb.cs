@@ -220,7 +220,7 @@ namespace Ralvator.Agent.Dll.Core
                                     {
                                         for (int i = 0; i < dtDetailSpecList.Rows.Count; i++)
                                         {
-                                            if (i % 10 == 0 && tempTable.Rows[i / 10]["공급가액"].ToString().Trim().Length > 0)
+                                            if (i % 10 == 0 && tempTable.Rows[int.Parse(DealspecEBillflag.Split(',')[i / 10])]["공급가액"].ToString().Trim().Length > 0)
                                             {
                                                 if (!byHandSumFlag && i != 0)
                                                 {
@@ -230,12 +230,12 @@ namespace Ralvator.Agent.Dll.Core
                                                 dr = dtResultTable2.NewRow();
 
                                                 dr[0] = System.DateTime.Now.ToString("yyyyMMdd") + (++DealspecEBillID).ToString().PadLeft(7, '0');
-                                                dr[1] = tempTable.Rows[i / 10][0].ToString();
+                                                dr[1] = tempTable.Rows[int.Parse(DealspecEBillflag.Split(',')[i / 10])][0].ToString();
                                                 dr[2] = 3;
                                                 dr[3] = 99;
                                                 dr[4] = "합계";
-                                                dr[11] = tempTable.Rows[i / 10]["공급가액"].ToString();
-                                                dr[12] = tempTable.Rows[i / 10]["세액"].ToString();
+                                                dr[11] = tempTable.Rows[int.Parse(DealspecEBillflag.Split(',')[i / 10])]["공급가액"].ToString();
+                                                dr[12] = tempTable.Rows[int.Parse(DealspecEBillflag.Split(',')[i / 10])]["세액"].ToString();
 
 
 
@@ -261,7 +261,7 @@ namespace Ralvator.Agent.Dll.Core
                                             if (!byInputSumFlag)
                                             {
                                                 dr[0] = System.DateTime.Now.ToString("yyyyMMdd") + (++DealspecEBillID).ToString().PadLeft(7, '0');
-                                                dr[1] = tempTable.Rows[i / 10][0].ToString();
+                                                dr[1] = tempTable.Rows[int.Parse(DealspecEBillflag.Split(',')[i / 10])][0].ToString();
                                                 dr[2] = 1;
                                                 dr[3] = 1;
                                                 dtResultTable2.Rows.Add(dr);
@@ -274,8 +274,9 @@ namespace Ralvator.Agent.Dll.Core
                                             dtResultTable2.Rows.RemoveAt(inSumDr);
                                         }
                                     }
-                                    catch
+                                    catch (System.Exception ex)
                                     {
+                                        throw ex;
                                     }
 
                                     dtDealSpecEBill.Columns.Add("PubCode");
@@ -417,7 +418,7 @@ namespace Ralvator.Agent.Dll.Core
 
                                     for (int i = 0; i < dtDetailPayList.Rows.Count; i++)
                                     {
-                                        if (i % 10 == 0 && tempTable.Rows[i / 10]["공급가액"].ToString().Trim().Length > 0)
+                                        if (i % 10 == 0 && tempTable.Rows[int.Parse(PayEBillflag.Split(',')[i / 10])]["공급가액"].ToString().Trim().Length > 0)
                                         {
                                             if (!byHandSumFlag && i != 0)
                                             {
@@ -427,12 +428,12 @@ namespace Ralvator.Agent.Dll.Core
                                             dr = dtResultTable2.NewRow();
 
                                             dr[0] = System.DateTime.Now.ToString("yyyyMMdd") + (++PayEBillID).ToString().PadLeft(7, '0');
-                                            dr[1] = tempTable.Rows[i / 10][0].ToString();
+                                            dr[1] = tempTable.Rows[int.Parse(PayEBillflag.Split(',')[i / 10])][0].ToString();
                                             dr[2] = 3;
                                             dr[3] = 99;
                                             dr[4] = "합계";
-                                            dr[11] = tempTable.Rows[i / 10]["공급가액"].ToString();
-                                            dr[12] = tempTable.Rows[i / 10]["세액"].ToString();
+                                            dr[11] = tempTable.Rows[int.Parse(PayEBillflag.Split(',')[i / 10])]["공급가액"].ToString();
+                                            dr[12] = tempTable.Rows[int.Parse(PayEBillflag.Split(',')[i / 10])]["세액"].ToString();
 
                                             dtResultTable2.Rows.Add(dr);//합계행을 품목정보에 추가한다.
                                             inSumDr = dtResultTable2.Rows.Count - 1;//합계행의 인덱스를 저장한다.
@@ -456,7 +457,7 @@ namespace Ralvator.Agent.Dll.Core
                                         if (!byInputSumFlag)
                                         {
                                             dr[0] = System.DateTime.Now.ToString("yyyyMMdd") + (++PayEBillID).ToString().PadLeft(7, '0');
-                                            dr[1] = tempTable.Rows[i / 10][0].ToString();
+                                            dr[1] = tempTable.Rows[int.Parse(PayEBillflag.Split(',')[i / 10])][0].ToString();
                                             dr[2] = 1;
                                             dr[3] = 1;
                                             dtResultTable2.Rows.Add(dr);
@@ -879,6 +880,8 @@ namespace Ralvator.Agent.Dll.Core
                     dtOrigin.Columns[0].Unique = true;
                 }
 
+                dt.AcceptChanges();
+
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     strHeaderCheck = string.Empty;
@@ -924,7 +927,7 @@ namespace Ralvator.Agent.Dll.Core
                                 }
                                 catch
                                 {
-                                    if (strHeaderCheck == null)
+                                    if (strHeaderCheck == string.Empty)
                                     {
                                         ErrorLog.SaveLogFile(sbErrInfo.ToString() + (i + 1) + "행 " + dt.Columns[j].ToString() + "는  숫자로 구성되어야 합니다.", true);
                                         strHeaderCheck = (i + 1) + "행 " + dt.Columns[j].ToString() + "는  숫자로 구성되어야 합니다.";
@@ -958,7 +961,7 @@ namespace Ralvator.Agent.Dll.Core
                                 }
                                 catch
                                 {
-                                    if (strHeaderCheck == null)
+                                    if (strHeaderCheck == string.Empty)
                                     {
                                         ErrorLog.SaveLogFile(sbErrInfo.ToString() + (i + 1) + "행 " + dt.Columns[j].ToString() + "는  숫자로 구성되어야 합니다.", true);
                                         strHeaderCheck = (i + 1) + "행 " + dt.Columns[j].ToString() + "는  숫자로 구성되어야 합니다.";
@@ -992,7 +995,7 @@ namespace Ralvator.Agent.Dll.Core
                                 }
                                 catch
                                 {
-                                    if (strHeaderCheck == null)
+                                    if (strHeaderCheck == string.Empty)
                                     {
                                         ErrorLog.SaveLogFile(sbErrInfo.ToString() + (i + 1) + "행 " + dt.Columns[j].ToString() + "는  숫자로 구성되어야 합니다.", true);
                                         strHeaderCheck = (i + 1) + "행 " + dt.Columns[j].ToString() + "는  숫자로 구성되어야 합니다.";
@@ -1335,7 +1338,7 @@ namespace Ralvator.Agent.Dll.Core
                                     }
                                     catch
                                     {
-                                        if (strHeaderCheck == null)
+                                        if (strHeaderCheck == string.Empty)
                                         {
                                             ErrorLog.SaveLogFile(sbErrInfo.ToString() + (i + 1) + "행 " + dt.Columns[iColumn].ToString() + "는  숫자로 구성되어야 합니다.", true);
                                             strHeaderCheck = (i + 1) + "행 " + dt.Columns[iColumn].ToString() + "는  숫자로 구성되어야 합니다.";
@@ -1370,7 +1373,7 @@ namespace Ralvator.Agent.Dll.Core
                                     }
                                     catch
                                     {
-                                        if (strHeaderCheck == null)
+                                        if (strHeaderCheck == string.Empty)
                                         {
                                             ErrorLog.SaveLogFile(sbErrInfo.ToString() + (i + 1) + "행 " + dt.Columns[iColumn].ToString() + "는  숫자로 구성되어야 합니다.", true);
                                             strHeaderCheck = (i + 1) + "행 " + dt.Columns[iColumn].ToString() + "는  숫자로 구성되어야 합니다.";
@@ -1404,7 +1407,7 @@ namespace Ralvator.Agent.Dll.Core
                                     }
                                     catch
                                     {
-                                        if (strHeaderCheck == null)
+                                        if (strHeaderCheck == string.Empty)
                                         {
                                             ErrorLog.SaveLogFile(sbErrInfo.ToString() + (i + 1) + "행 " + dt.Columns[iColumn].ToString() + "는  숫자로 구성되어야 합니다.", true);
                                             strHeaderCheck = (i + 1) + "행 " + dt.Columns[iColumn].ToString() + "는  숫자로 구성되어야 합니다.";
@@ -1748,7 +1751,7 @@ namespace Ralvator.Agent.Dll.Core
                                     }
                                     catch
                                     {
-                                        if (strHeaderCheck == null)
+                                        if (strHeaderCheck == string.Empty)
                                         {
                                             ErrorLog.SaveLogFile(sbErrInfo.ToString() + (i + 1) + "행 " + dt.Columns[j].ToString() + "는  숫자로 구성되어야 합니다.", true);
                                             strHeaderCheck = (i + 1) + "행 " + dt.Columns[j].ToString() + "는  숫자로 구성되어야 합니다.";
@@ -1780,7 +1783,7 @@ namespace Ralvator.Agent.Dll.Core
                                     }
                                     catch
                                     {
-                                        if (strHeaderCheck == null)
+                                        if (strHeaderCheck == string.Empty)
                                         {
                                             ErrorLog.SaveLogFile(sbErrInfo.ToString() + (i + 1) + "행 " + dt.Columns[j].ToString() + "는  숫자로 구성되어야 합니다.", true);
                                             strHeaderCheck = (i + 1) + "행 " + dt.Columns[j].ToString() + "는  숫자로 구성되어야 합니다.";
@@ -1810,7 +1813,7 @@ namespace Ralvator.Agent.Dll.Core
                                     }
                                     catch
                                     {
-                                        if (strHeaderCheck == null)
+                                        if (strHeaderCheck == string.Empty)
                                         {
                                             ErrorLog.SaveLogFile(sbErrInfo.ToString() + (i + 1) + "행 " + dt.Columns[j].ToString() + "는  숫자로 구성되어야 합니다.", true);
                                             strHeaderCheck = (i + 1) + "행 " + dt.Columns[j].ToString() + "는  숫자로 구성되어야 합니다.";
@@ -1969,21 +1972,21 @@ namespace Ralvator.Agent.Dll.Core
                                     setError(strHeaderCheck, iFirstCheck, strFirstCheck, out strHeaderCheck, out iFirstCheck,
                                        sbErrInfo.ToString(), (i + 1) + "행의 ", "공급자 사업자등록번호는 13자리여야 합니다.");
 
-                                    break;
+                                    continue;
                                 }
                                 else if (temp.Columns["RecCoRegNo"].AllowDBNull == false && dt.Rows[i]["공급받는자사업자등록번호"].ToString().Length != 13 && dt.Rows[i]["공급받는자사업자등록번호"].ToString().Length != 10)
                                 {
                                     setError(strHeaderCheck, iFirstCheck, strFirstCheck, out strHeaderCheck, out iFirstCheck,
                                        sbErrInfo.ToString(), (i + 1) + "행의 ", "공급받는자 사업자등록번호는 13자리여야 합니다.");
 
-                                    break;
+                                    continue;
                                 }
                                 else if (temp.Columns["BrokerCoRegNo"].AllowDBNull == false && dt.Rows[i]["위수탁자사업자등록번호"].ToString().Length != 13 && dt.Rows[i]["위수탁자사업자등록번호"].ToString().Length != 10)
                                 {
                                     setError(strHeaderCheck, iFirstCheck, strFirstCheck, out strHeaderCheck, out iFirstCheck,
                                        sbErrInfo.ToString(), (i + 1) + "행의 ", "위수탁자 사업자등록번호는 13자리여야 합니다.");
 
-                                    break;
+                                    continue;
                                 }
                                 else
                                 {
