@@ -1,3 +1,4 @@
+using System;
 using System.Runtime.InteropServices;
 
 namespace Ralvator.Agent.Dll.Core
@@ -64,8 +65,28 @@ namespace Ralvator.Agent.Dll.Core
         [DllImport(CERT_DLL, SetLastError = true)]
         public static extern void PCERT_ShowCertPwdDlg();
 
-        [DllImport(CERT_DLL, SetLastError = true)]
-        public static extern string PCERT_GetCertPwd();
+        [DllImport(CERT_DLL, SetLastError = true, EntryPoint = "PCERT_GetCertPwd")]
+        private static extern IntPtr PCERT_GetCertPwdPtr();
+
+        [DllImport(CERT_DLL, SetLastError = true, EntryPoint = "PCERT_MemFree")]
+        private static extern void PCERT_MemFreePtr(IntPtr pData);
+
+        public static string PCERT_GetCertPwd()
+        {
+            IntPtr p = PCERT_GetCertPwdPtr();
+            if (p == IntPtr.Zero)
+            {
+                return null;
+            }
+            try
+            {
+                return Marshal.PtrToStringAnsi(p);
+            }
+            finally
+            {
+                PCERT_MemFreePtr(p);
+            }
+        }
 
         [DllImport(CERT_DLL, SetLastError = true)]
         public static extern void PCERT_GetCertBuf([MarshalAs(UnmanagedType.LPStr)]string szCertBuf, [MarshalAs(UnmanagedType.I4)]int nCertLen);
