@@ -122,9 +122,17 @@ namespace Ralvator.Agent.Dll.Core
 					}
 					else
 					{
-						// The text width is the length of the column name, not of the data. For
-						// example, "Name" gives string(4).
-						strDataType = "string("+  dt.Columns[i].ColumnName.Length +")" ;
+						// The text width is the longer of the column name and the longest value. For
+						// example, "Name" with shorter values gives string(4).
+						int nWidth = dt.Columns[i].ColumnName.Length;
+						foreach (DataRow dr in dt.Rows)
+						{
+							if (dr[i].ToString().Length > nWidth)
+							{
+								nWidth = dr[i].ToString().Length;
+							}
+						}
+						strDataType = "string("+  nWidth +")" ;
 					}
 
 					sbCreate.AppendFormat("{0} [{1}] {2}", 
