@@ -271,7 +271,7 @@ namespace Ralvator.Agent.Dll.Core
                         return strResultMsg;
                     }
 
-                    DataRow dr = dtRefXlXml.NewRow();
+                    DataRow dr = dtRefXlXml.Rows[0];
                     for( int i = 0; i <= dtRefXlXml.Columns.Count - 1; i++ ) 
                     {
                         if( dr[i].ToString() == "9999" ) 
@@ -2874,10 +2874,9 @@ namespace Ralvator.Agent.Dll.Core
 					}
 					catch
 					{
-						// The first failing insert ends the method with 1. Rows already inserted
-						// stay, and the rest are not written. The caller does not check this
-						// result.
-						return 1;
+						// The first failing insert stops the method and its exception is passed
+						// on. Rows already inserted stay, and the rest are not written.
+						throw;
 					}
 				}
 			}
