@@ -19,6 +19,7 @@ namespace Ralvator.Agent.Dll.Core
     public class XlsToMdbV6_Esero
     {
         private const string FIX_CHANGED_DATA = "변환성공데이터";
+        private DateTime dtLastResseq = DateTime.MinValue;
         private int iProgressValue;
         private string ExceptionError = string.Empty;                //오류 처리
         private DirectoryInfo dInfo = new DirectoryInfo(ConfigurationManager.AppSettings["StartupPath"]);
@@ -96,9 +97,7 @@ namespace Ralvator.Agent.Dll.Core
                         return strResult;
                     }
 
-                    // tmpRowHead is a fresh empty row and is not a row from xlHeader, so this
-                    // "9999" check never matches anything.
-                    DataRow tmpRowHead = xlHeader.NewRow();
+                    DataRow tmpRowHead = xlHeader.Rows[0];
                     for (int i = 0; i <= xlHeader.Columns.Count - 1; i++)
                     {
                         // A "9999" value means a used field whose caption was not found on row 6.
@@ -777,9 +776,16 @@ namespace Ralvator.Agent.Dll.Core
 
             if (strColName == "resseq")
             {
-                // The time stamp ends with the AM/PM marker, for example "20240101093000AM", and
-                // it is the same for every row made in the same second.
-                rstdefaultValue = System.DateTime.Now.ToString("yyyyMMddHHmmsstt");
+                // The time stamp ends with the AM/PM marker, for example "20240101093000AM"; a
+                // row made in the same second as the previous one takes the next second.
+                DateTime dtNow = System.DateTime.Now;
+                dtNow = dtNow.AddTicks(-(dtNow.Ticks % TimeSpan.TicksPerSecond));
+                if (dtNow <= dtLastResseq)
+                {
+                    dtNow = dtLastResseq.AddSeconds(1);
+                }
+                dtLastResseq = dtNow;
+                rstdefaultValue = dtNow.ToString("yyyyMMddHHmmsstt");
             }
             if (strColName == "doccode")
             {
@@ -1632,9 +1638,9 @@ namespace Ralvator.Agent.Dll.Core
                     }
                     catch
                     {
-                        // The first failed insert returns 1 at once, so later rows of that table
-                        // are not written and the caller never reads this result.
-                        return 1;
+                        // The first failed insert is passed on to the caller, which reports
+                        // error [11].
+                        throw;
                     }
                 }
 
