@@ -254,12 +254,13 @@ namespace Ralvator.Agent.Dll.Core
                     return false;
                 }
 
-                // A failed save, or a missing TitleChg attribute, is swallowed and the method
-                // still returns true; false means only that the sheet node was not found.
+                // A failed save, a missing TitleChg attribute or a missing sheet node returns
+                // false.
                 XmlDoc.Save(XmlPath);
             }
             catch
             {
+                return false;
             }
             return true;
         }
@@ -513,16 +514,22 @@ namespace Ralvator.Agent.Dll.Core
              }
             else
             {
-                // Without title changes, the caption itself becomes an XPath step, so captions
-                // containing spaces or other characters not allowed in a name produce an invalid
-                // expression and throw.
-                strXPath = "/Excel/" + pSheetName + "/TitleMatch/" + strCaption.Trim();
+                // Without title changes, the caption is compared with the element names under
+                // TitleMatch, and the first matching element gives the column name.
+                strXPath = "/Excel/" + pSheetName + "/TitleMatch";
                 oNode = root.SelectSingleNode(strXPath);
                 if (oNode == null)
                 {
                     return "";
                 }
-                return oNode.Attributes["Match"].Value.ToString();
+                foreach (XmlNode oChild in oNode.ChildNodes)
+                {
+                    if (oChild.NodeType == XmlNodeType.Element && oChild.Name == strCaption.Trim())
+                    {
+                        return oChild.Attributes["Match"].Value.ToString();
+                    }
+                }
+                return "";
 
             }
             return "";
@@ -625,11 +632,12 @@ namespace Ralvator.Agent.Dll.Core
                     return false;
                 }
 
-                // Like setXlTitleChg, a save failure is swallowed and true is still returned.
+                // Like setXlTitleChg, a save failure returns false.
                 XmlDoc.Save(XmlPath);
             }
             catch
             {
+                return false;
             }
             return true;
         }
