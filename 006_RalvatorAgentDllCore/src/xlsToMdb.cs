@@ -93,8 +93,8 @@ namespace Ralvator.Agent.Dll.Core
                 }
                 DataTable dtLoadXls = null;
                 DataTable dtLoadXls2 = null;
-                // Loaded twice. dtLoadXls is reshaped and validated, while dtTop stays a plain
-                // copy of the sheet for writing rejected rows back.
+                // Loaded twice. dtLoadXls is reshaped and validated, while dtTop is kept for
+                // writing rejected rows back.
                 dtLoadXls = getDataFromXLS(pFileName, pSheetName);
                 dtTop = getDataFromXLS(pFileName, pSheetName);
 
@@ -175,6 +175,9 @@ namespace Ralvator.Agent.Dll.Core
                                         return 0;
 
 
+                                    // The success indices refer to the validated rows, so dtTop
+                                    // takes those rows before the accepted ones are removed.
+                                    dtTop = dtLoadXls.Copy();
                                     if (SuccRecord != string.Empty)
                                     {
                                         string[] SuccRecords = SuccRecord.Split(new char[] { ',' });
@@ -264,11 +267,11 @@ namespace Ralvator.Agent.Dll.Core
                                                 for (int iii = 0; iii < dtReal.Rows.Count; iii++)
                                                 {
 
-                                                    // Rows.Add with a DataRow from another table throws,
-                                                    // because the row already belongs to dtReal. Any
-                                                    // exception here ends up in the outer handler for
-                                                    // this branch.
-                                                    dtReal2.Rows.Add(dtReal.Rows[iii]);
+                                                    // dtCheck marked the failed rows deleted. Each one is
+                                                    // restored and copied, because a DataRow cannot be
+                                                    // added to a second table.
+                                                    dtReal.Rows[iii].RejectChanges();
+                                                    dtReal2.ImportRow(dtReal.Rows[iii]);
 
                                                 }
                                             }
@@ -365,10 +368,15 @@ namespace Ralvator.Agent.Dll.Core
                                             // From here dtReal is the list of accepted detail rows
                                             // with all columns, used to cut out the item blocks.
                                             dtReal = SuccList;
+                                            // Serial of the detail row behind each item row.
+                                            ArrayList itemSeq = new ArrayList();
 
 
                                             if (dtReal.Rows.Count > 0)
                                             {
+                                                string[] detailSeq = new string[dtReal.Rows.Count];
+                                                for (int iii = 0; iii < dtReal.Rows.Count; iii++)
+                                                    detailSeq[iii] = dtReal.Rows[iii][0].ToString();
                                                 // Removes ordinals 43 down to 0, leaving only the
                                                 // repeated item blocks plus one trailing column. If
                                                 // ProductList has N columns and 3N+1 columns remain,
@@ -401,6 +409,7 @@ namespace Ralvator.Agent.Dll.Core
                                                             }
 
                                                             dtReal6.Rows.Add(drw);
+                                                            itemSeq.Add(detailSeq[iii]);
                                                         }
                                                     }
 
@@ -432,20 +441,23 @@ namespace Ralvator.Agent.Dll.Core
                                             int num = 0;
 
 
-                                            bool firstEntry = false;
+                                            bool firstEntry = true;
                                             int subGroupFirst = 0;
+                                            string[] itemSucc = SuccRecord.Split(new char[] { ',' });
+                                            string prevSeq = null;
 
-                                            // Each bill owns ten consecutive product rows, so
-                                            // product row iii belongs to bill row iii / 10. For
-                                            // example, rows 0 to 9 belong to bill 0 and rows 10 to
-                                            // 19 to bill 1.
+                                            // Each product row is traced through the detail row it
+                                            // came from to the bill with the same serial. The
+                                            // consecutive product rows of one bill form its group.
                                             for (int iii = 0; iii < dtReal5.Rows.Count; iii++)
                                             {
-                                                // At the start of each ten-row group that has a
+                                                string billSeq = itemSeq[int.Parse(itemSucc[iii])].ToString();
+                                                DataRow drBill = getBillRow(dtLoadXls, billSeq);
+                                                // At the start of each bill's group that has a
                                                 // supply amount, a summary row is written first. It
                                                 // carries kind 3 and order 99, the label 합계, and the
                                                 // bill's supply amount and tax.
-                                                if (iii % 10 == 0 && dtLoadXls.Rows[iii / 10]["공급가액"].ToString().Trim().Length > 0)
+                                                if (billSeq != prevSeq && drBill["공급가액"].ToString().Trim().Length > 0)
                                                 {
                                                     // If the previous group produced no item row, its
                                                     // summary row is dropped. A summary is kept only for
@@ -458,19 +470,20 @@ namespace Ralvator.Agent.Dll.Core
                                                     // line. The counter restarts on every call, so two
                                                     // imports on the same day produce the same ids.
                                                     drw[0] = DateTime.Now.ToString("yyyyMMdd") + (++num).ToString().PadLeft(7, '0');
-                                                    drw[1] = dtLoadXls.Rows[iii / 10][0].ToString();
+                                                    drw[1] = drBill[0].ToString();
                                                     drw[2] = 3;
                                                     drw[3] = 99;
                                                     drw[4] = "합계";
-                                                    drw[11] = dtLoadXls.Rows[iii / 10]["공급가액"].ToString();
-                                                    drw[12] = dtLoadXls.Rows[iii / 10]["세액"].ToString();
-                                                    // Remembers where this summary row would sit, so the
+                                                    drw[11] = drBill["공급가액"].ToString();
+                                                    drw[12] = drBill["세액"].ToString();
+                                                    dtReal7.Rows.Add(drw);
+                                                    // Remembers where this summary row sits, so the
                                                     // check above can remove it when its group turns out
-                                                    // empty. The row itself is only created here and is
-                                                    // never added in this block.
+                                                    // empty.
                                                     subGroupFirst = dtReal7.Rows.Count - 1;
                                                     firstEntry = false;
                                                 }
+                                                prevSeq = billSeq;
                                                 drw = dtReal7.NewRow();
                                                 bool space = false;
                                                 // The last schema column is left out of the copy. A
@@ -491,7 +504,7 @@ namespace Ralvator.Agent.Dll.Core
                                                 if (!space)
                                                 {
                                                     drw[0] = DateTime.Now.ToString("yyyyMMdd") + (++num).ToString().PadLeft(7, '0');
-                                                    drw[1] = dtLoadXls.Rows[iii / 10][0].ToString();
+                                                    drw[1] = drBill[0].ToString();
                                                     drw[2] = 1;
                                                     drw[3] = 1;
                                                     dtReal7.Rows.Add(drw);
@@ -826,10 +839,14 @@ namespace Ralvator.Agent.Dll.Core
 
 
                                             dtReal = SuccList;
+                                            ArrayList itemSeq = new ArrayList();
 
 
                                             if (dtReal.Rows.Count > 0)
                                             {
+                                                string[] detailSeq = new string[dtReal.Rows.Count];
+                                                for (int iii = 0; iii < dtReal.Rows.Count; iii++)
+                                                    detailSeq[iii] = dtReal.Rows[iii][0].ToString();
                                                 for (int iii = startCol + 10; iii >= 0; iii--)
                                                 {
                                                     dtReal.Columns.RemoveAt(iii);
@@ -849,6 +866,7 @@ namespace Ralvator.Agent.Dll.Core
                                                             }
 
                                                             dtReal6.Rows.Add(drw);
+                                                            itemSeq.Add(detailSeq[iii]);
                                                         }
                                                     }
 
@@ -876,26 +894,32 @@ namespace Ralvator.Agent.Dll.Core
                                             int num = 0;
 
 
-                                            bool firstEntry = false;
+                                            bool firstEntry = true;
                                             int subGroupFirst = 0;
+                                            string[] itemSucc = SuccRecord.Split(new char[] { ',' });
+                                            string prevSeq = null;
 
                                             for (int iii = 0; iii < dtReal5.Rows.Count; iii++)
                                             {
-                                                if (iii % 10 == 0 && dtLoadXls.Rows[iii / 10]["공급가액"].ToString().Trim().Length > 0)
+                                                string billSeq = itemSeq[int.Parse(itemSucc[iii])].ToString();
+                                                DataRow drBill = getBillRow(dtLoadXls, billSeq);
+                                                if (billSeq != prevSeq && drBill["공급가액"].ToString().Trim().Length > 0)
                                                 {
                                                     if (firstEntry == false && iii != 0)
                                                         dtReal7.Rows.RemoveAt(subGroupFirst);
                                                     drw = dtReal7.NewRow();
                                                     drw[0] = DateTime.Now.ToString("yyyyMMdd") + (++num).ToString().PadLeft(7, '0');
-                                                    drw[1] = dtLoadXls.Rows[iii / 10][0].ToString();
+                                                    drw[1] = drBill[0].ToString();
                                                     drw[2] = 3;
                                                     drw[3] = 99;
                                                     drw[4] = "합계";
-                                                    drw[11] = dtLoadXls.Rows[iii / 10]["공급가액"].ToString();
-                                                    drw[12] = dtLoadXls.Rows[iii / 10]["세액"].ToString();
+                                                    drw[11] = drBill["공급가액"].ToString();
+                                                    drw[12] = drBill["세액"].ToString();
+                                                    dtReal7.Rows.Add(drw);
                                                     subGroupFirst = dtReal7.Rows.Count - 1;
                                                     firstEntry = false;
                                                 }
+                                                prevSeq = billSeq;
                                                 drw = dtReal7.NewRow();
                                                 bool space = false;
                                                 for (int jjj = 0; jjj < dtReal5.Columns.Count - 1; jjj++)
@@ -911,7 +935,7 @@ namespace Ralvator.Agent.Dll.Core
                                                 if (!space)
                                                 {
                                                     drw[0] = DateTime.Now.ToString("yyyyMMdd") + (++num).ToString().PadLeft(7, '0');
-                                                    drw[1] = dtLoadXls.Rows[iii / 10][0].ToString();
+                                                    drw[1] = drBill[0].ToString();
                                                     drw[2] = 1;
                                                     drw[3] = 1;
                                                     dtReal7.Rows.Add(drw);
@@ -1156,16 +1180,16 @@ namespace Ralvator.Agent.Dll.Core
                                 int num = 0;
                                 for (int iii = 0; iii < dtReal21.Rows.Count; iii++)
                                 {
-                                    if (iii % 10 == 0 && dtLoadXls.Rows[iii / 10]["공급가액"].ToString().Trim().Length > 0)
+                                    if (iii % 10 == 0 && dtLoadXls.Rows[int.Parse(strSuccQuery.Split(',')[iii / 10])]["공급가액"].ToString().Trim().Length > 0)
                                     {
                                         drw21 = dtReal51.NewRow();
                                         drw21[0] = DateTime.Now.ToString("yyyyMMdd") + (++num).ToString().PadLeft(7, '0');
-                                        drw21[1] = dtLoadXls.Rows[iii / 10][0].ToString();
+                                        drw21[1] = dtLoadXls.Rows[int.Parse(strSuccQuery.Split(',')[iii / 10])][0].ToString();
                                         drw21[2] = 3;
                                         drw21[3] = 99;
                                         drw21[4] = "합계";
-                                        drw21[11] = dtLoadXls.Rows[iii / 10]["공급가액"].ToString();
-                                        drw21[12] = dtLoadXls.Rows[iii / 10]["세액"].ToString();
+                                        drw21[11] = dtLoadXls.Rows[int.Parse(strSuccQuery.Split(',')[iii / 10])]["공급가액"].ToString();
+                                        drw21[12] = dtLoadXls.Rows[int.Parse(strSuccQuery.Split(',')[iii / 10])]["세액"].ToString();
                                     }
                                     drw21 = dtReal51.NewRow();
                                     bool space = false;
@@ -1182,7 +1206,7 @@ namespace Ralvator.Agent.Dll.Core
                                     if (!space)
                                     {
                                         drw21[0] = DateTime.Now.ToString("yyyyMMdd") + (++num).ToString().PadLeft(7, '0');
-                                        drw21[1] = dtLoadXls.Rows[iii / 10][0].ToString();
+                                        drw21[1] = dtLoadXls.Rows[int.Parse(strSuccQuery.Split(',')[iii / 10])][0].ToString();
                                         drw21[2] = 1;
                                         drw21[3] = 1;
                                         dtReal51.Rows.Add(drw21);
@@ -1400,7 +1424,7 @@ namespace Ralvator.Agent.Dll.Core
                                     }
 
                                 }
-                                if (firstEntry == false)
+                                if (firstEntry == false && dtRealD5.Rows.Count > 0)
                                     dtRealD5.Rows.RemoveAt(subGroupFirst);
 
 
@@ -1525,6 +1549,19 @@ namespace Ralvator.Agent.Dll.Core
             return intCnt;
         }
 
+
+        /// <summary>
+        /// Returns the bill row whose first column equals strSeq, or null when there is none.
+        /// </summary>
+        private DataRow getBillRow(DataTable dtBill, string strSeq)
+        {
+            for (int ii = 0; ii < dtBill.Rows.Count; ii++)
+            {
+                if (dtBill.Rows[ii][0].ToString() == strSeq)
+                    return dtBill.Rows[ii];
+            }
+            return null;
+        }
 
         /// <summary>
         /// Writes one table into the Access file. It creates the table only when no table of that
@@ -1771,7 +1808,7 @@ namespace Ralvator.Agent.Dll.Core
 
                     sbCmdInfo.AppendFormat(" INSERT INTO {0} (", pSheetName);
 
-                    for (int jj = 0; jj < dtOrigin.Columns.Count; jj++)
+                    for (int jj = 0; jj < dtOrigin.Columns.Count && jj < dtSchema.Columns.Count; jj++)
                     {
                         string strValue = string.Empty;
 
@@ -2271,7 +2308,7 @@ namespace Ralvator.Agent.Dll.Core
                                 }
                                 catch
                                 {
-                                    if (strRowNum == null)
+                                    if (strRowNum == string.Empty)
                                     {
                                         ErrorLog.SaveLogFile(strSeqInfo.ToString() + (ii + 1) + "행 " + dt.Columns[jj].ToString() + "는  숫자로 구성되어야 합니다.", true);
                                         strRowNum = ii + 1 + "행 " + dt.Columns[jj].ToString() + "는  숫자로 구성되어야 합니다.";
@@ -2301,7 +2338,7 @@ namespace Ralvator.Agent.Dll.Core
                                 }
                                 catch
                                 {
-                                    if (strRowNum == null)
+                                    if (strRowNum == string.Empty)
                                     {
                                         ErrorLog.SaveLogFile(strSeqInfo.ToString() + (ii + 1) + "행 " + dt.Columns[jj].ToString() + "는  숫자로 구성되어야 합니다.", true);
                                         strRowNum = ii + 1 + "행 " + dt.Columns[jj].ToString() + "는  숫자로 구성되어야 합니다.";
@@ -2329,7 +2366,7 @@ namespace Ralvator.Agent.Dll.Core
                                 }
                                 catch
                                 {
-                                    if (strRowNum == null)
+                                    if (strRowNum == string.Empty)
                                     {
                                         ErrorLog.SaveLogFile(strSeqInfo.ToString() + (ii + 1) + "행 " + dt.Columns[jj].ToString() + "는  숫자로 구성되어야 합니다.", true);
                                         strRowNum = ii + 1 + "행 " + dt.Columns[jj].ToString() + "는  숫자로 구성되어야 합니다.";
@@ -2723,7 +2760,7 @@ namespace Ralvator.Agent.Dll.Core
                                     }
                                     catch
                                     {
-                                        if (strRowNum == null)
+                                        if (strRowNum == string.Empty)
                                         {
                                             ErrorLog.SaveLogFile(strSeqInfo.ToString() + (ii + 1) + "행 " + dt.Columns[index].ToString() + "는  숫자로 구성되어야 합니다.", true);
                                             strRowNum = ii + 1 + "행 " + dt.Columns[index].ToString() + "는  숫자로 구성되어야 합니다.";
@@ -2747,7 +2784,7 @@ namespace Ralvator.Agent.Dll.Core
                                     }
                                     catch
                                     {
-                                        if (strRowNum == null)
+                                        if (strRowNum == string.Empty)
                                         {
                                             ErrorLog.SaveLogFile(strSeqInfo.ToString() + (ii + 1) + "행 " + dt.Columns[index].ToString() + "는  숫자로 구성되어야 합니다.", true);
                                             strRowNum = ii + 1 + "행 " + dt.Columns[index].ToString() + "는  숫자로 구성되어야 합니다.";
@@ -2771,7 +2808,7 @@ namespace Ralvator.Agent.Dll.Core
                                     }
                                     catch
                                     {
-                                        if (strRowNum == null)
+                                        if (strRowNum == string.Empty)
                                         {
                                             ErrorLog.SaveLogFile(strSeqInfo.ToString() + (ii + 1) + "행 " + dt.Columns[index].ToString() + "는  숫자로 구성되어야 합니다.", true);
                                             strRowNum = ii + 1 + "행 " + dt.Columns[index].ToString() + "는  숫자로 구성되어야 합니다.";
@@ -3252,6 +3289,7 @@ namespace Ralvator.Agent.Dll.Core
                             setError(strRowNum, iFisrtError, strFirstError, out strRowNum, out iFisrtError, strSeqInfo.ToString(), (ii + 1) + "행의 ", 202);
                             continue;
                         }
+                        strType = dt.Rows[ii]["계산서종류"].ToString();
 
                         if (strSaleKind == string.Empty)
                         {
@@ -3357,7 +3395,7 @@ namespace Ralvator.Agent.Dll.Core
                                     }
                                     catch
                                     {
-                                        if (strRowNum == null)
+                                        if (strRowNum == string.Empty)
                                         {
                                             ErrorLog.SaveLogFile(strSeqInfo.ToString() + (ii + 1) + "행 " + dt.Columns[index].ToString() + "는  숫자로 구성되어야 합니다.", true);
                                             strRowNum = ii + 1 + "행 " + dt.Columns[index].ToString() + "는  숫자로 구성되어야 합니다.";
@@ -3381,7 +3419,7 @@ namespace Ralvator.Agent.Dll.Core
                                     }
                                     catch
                                     {
-                                        if (strRowNum == null)
+                                        if (strRowNum == string.Empty)
                                         {
                                             ErrorLog.SaveLogFile(strSeqInfo.ToString() + (ii + 1) + "행 " + dt.Columns[index].ToString() + "는  숫자로 구성되어야 합니다.", true);
                                             strRowNum = ii + 1 + "행 " + dt.Columns[index].ToString() + "는  숫자로 구성되어야 합니다.";
@@ -3405,7 +3443,7 @@ namespace Ralvator.Agent.Dll.Core
                                     }
                                     catch
                                     {
-                                        if (strRowNum == null)
+                                        if (strRowNum == string.Empty)
                                         {
                                             ErrorLog.SaveLogFile(strSeqInfo.ToString() + (ii + 1) + "행 " + dt.Columns[index].ToString() + "는  숫자로 구성되어야 합니다.", true);
                                             strRowNum = ii + 1 + "행 " + dt.Columns[index].ToString() + "는  숫자로 구성되어야 합니다.";
@@ -3730,7 +3768,7 @@ namespace Ralvator.Agent.Dll.Core
                                     }
                                     catch
                                     {
-                                        if (strRowNum == null)
+                                        if (strRowNum == string.Empty)
                                         {
                                             ErrorLog.SaveLogFile(strSeqInfo.ToString() + (col + 1) + "행 " + dt.Columns[index].ToString() + "는  숫자로 구성되어야 합니다.", true);
                                             strRowNum = col + 1 + "행 " + dt.Columns[index].ToString() + "는  숫자로 구성되어야 합니다.";
@@ -3757,7 +3795,7 @@ namespace Ralvator.Agent.Dll.Core
                                     }
                                     catch
                                     {
-                                        if (strRowNum == null)
+                                        if (strRowNum == string.Empty)
                                         {
                                             ErrorLog.SaveLogFile(strSeqInfo.ToString() + (col + 1) + "행 " + dt.Columns[index].ToString() + "는  숫자로 구성되어야 합니다.", true);
                                             strRowNum = col + 1 + "행 " + dt.Columns[index].ToString() + "는  숫자로 구성되어야 합니다.";
@@ -3781,7 +3819,7 @@ namespace Ralvator.Agent.Dll.Core
                                     }
                                     catch
                                     {
-                                        if (strRowNum == null)
+                                        if (strRowNum == string.Empty)
                                         {
                                             ErrorLog.SaveLogFile(strSeqInfo.ToString() + (col + 1) + "행 " + dt.Columns[index].ToString() + "는  숫자로 구성되어야 합니다.", true);
                                             strRowNum = col + 1 + "행 " + dt.Columns[index].ToString() + "는  숫자로 구성되어야 합니다.";
@@ -4153,7 +4191,7 @@ namespace Ralvator.Agent.Dll.Core
                                 }
                                 catch
                                 {
-                                    if (strRowNum == null)
+                                    if (strRowNum == string.Empty)
                                     {
                                         ErrorLog.SaveLogFile(strSeqInfo.ToString() + (col + 1) + "행 " + dt.Columns[index].ToString() + "는  숫자로 구성되어야 합니다.", true);
                                         strRowNum = col + 1 + "행 " + dt.Columns[jj].ToString() + "는  숫자로 구성되어야 합니다.";
@@ -4179,7 +4217,7 @@ namespace Ralvator.Agent.Dll.Core
                                 }
                                 catch
                                 {
-                                    if (strRowNum == null)
+                                    if (strRowNum == string.Empty)
                                     {
                                         ErrorLog.SaveLogFile(strSeqInfo.ToString() + (col + 1) + "행 " + dt.Columns[index].ToString() + "는  숫자로 구성되어야 합니다.", true);
                                         strRowNum = col + 1 + "행 " + dt.Columns[index].ToString() + "는  숫자로 구성되어야 합니다.";
@@ -4204,7 +4242,7 @@ namespace Ralvator.Agent.Dll.Core
                                 }
                                 catch
                                 {
-                                    if (strRowNum == null)
+                                    if (strRowNum == string.Empty)
                                     {
                                         ErrorLog.SaveLogFile(strSeqInfo.ToString() + (col + 1) + "행 " + dt.Columns[index].ToString() + "는  숫자로 구성되어야 합니다.", true);
                                         strRowNum = col + 1 + "행 " + dt.Columns[jj].ToString() + "는  숫자로 구성되어야 합니다.";
