@@ -1,4 +1,4 @@
-// Stand-in for Microsoft Excel's COM automation (Microsoft.Office.Interop.Excel): the members 006 calls, working on real .xls/.xlsx files through NPOI.
+// Stand-in for Microsoft Excel's COM automation (Microsoft.Office.Interop.Excel): the members Ralvator.Agent.Dll.Core calls, working on real .xls/.xlsx files through NPOI.
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -16,7 +16,7 @@ namespace Ralvator.Agent.Tests
         // xunit shadow-copies the assemblies elsewhere; the domain's base folder stays out/test/bin.
         public static readonly string Bin = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
         public static readonly string Root = Directory.GetParent(Bin).FullName;
-        public static readonly string Source = Path.GetFullPath(Path.Combine(Root, "..", "..", "002_RalvatorAgent"));
+        public static readonly string Source = Path.GetFullPath(Path.Combine(Root, "..", "..", "Ralvator.Agent"));
         public static string Conf { get { return Path.Combine(Root, "Conf"); } }
         public static string Temp { get { return Path.Combine(Root, "Temp"); } }
 
