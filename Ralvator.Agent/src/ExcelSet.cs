@@ -120,7 +120,7 @@ namespace Ralvator.Agent
             {
                 SaleEBil_SmallUseCB.Checked = true;
             }
-            else	//COMMENT 129 이세로항목 추가 :: 고정
+            else	//이세로항목 추가 :: 고정
             {
                 ESeroCB.Checked = true;
             }
@@ -292,7 +292,7 @@ namespace Ralvator.Agent
         /// </summary>
         private void btnOK_Click(object sender, EventArgs e)
         {
-			/* COMMENT 129 이세로항목 추가 :: 이세로표준선택 시 양식설정 저장 제외 */
+			/* 이세로항목 추가 :: 이세로표준선택 시 양식설정 저장 제외 */
             if (!UserSaveConfig())
             {
                 return;
