@@ -244,7 +244,7 @@ namespace Ralvator.Agent
             // UserState must be a string. Any other non-null type makes this cast throw.
             StatusLabel.Text = (string)e.UserState;
         }
-        private void User_GetFtpFiles(BackgroundWorker bkwFileLoad)
+        private void User_GetFtpFiles(BackgroundWorker bkwFtp)
         {
             Core.ConfXmlAgent xmlAgent = new Core.ConfXmlAgent();
             string FtpUse = xmlAgent.confRead(Core.ConfXmlAgent.ConfType.USER, "FtpSet", "AutoFtp");
