@@ -220,7 +220,8 @@ namespace Ralvator.Agent.Dll.Core
                                     {
                                         for (int i = 0; i < dtDetailSpecList.Rows.Count; i++)
                                         {
-                                            if (i % 10 == 0 && tempTable.Rows[int.Parse(DealspecEBillflag.Split(',')[i / 10])]["공급가액"].ToString().Trim().Length > 0)
+                                            System.Data.DataRow drBill = tempTable.Rows[int.Parse(DealspecEBillflag.Split(',')[i / 10])];
+                                            if (i % 10 == 0 && drBill["공급가액"].ToString().Trim().Length > 0)
                                             {
                                                 if (!byHandSumFlag && i != 0)
                                                 {
@@ -230,12 +231,12 @@ namespace Ralvator.Agent.Dll.Core
                                                 dr = dtResultTable2.NewRow();
 
                                                 dr[0] = System.DateTime.Now.ToString("yyyyMMdd") + (++DealspecEBillID).ToString().PadLeft(7, '0');
-                                                dr[1] = tempTable.Rows[int.Parse(DealspecEBillflag.Split(',')[i / 10])][0].ToString();
+                                                dr[1] = drBill[0].ToString();
                                                 dr[2] = 3;
                                                 dr[3] = 99;
                                                 dr[4] = "합계";
-                                                dr[11] = tempTable.Rows[int.Parse(DealspecEBillflag.Split(',')[i / 10])]["공급가액"].ToString();
-                                                dr[12] = tempTable.Rows[int.Parse(DealspecEBillflag.Split(',')[i / 10])]["세액"].ToString();
+                                                dr[11] = drBill["공급가액"].ToString();
+                                                dr[12] = drBill["세액"].ToString();
 
 
 
@@ -261,7 +262,7 @@ namespace Ralvator.Agent.Dll.Core
                                             if (!byInputSumFlag)
                                             {
                                                 dr[0] = System.DateTime.Now.ToString("yyyyMMdd") + (++DealspecEBillID).ToString().PadLeft(7, '0');
-                                                dr[1] = tempTable.Rows[int.Parse(DealspecEBillflag.Split(',')[i / 10])][0].ToString();
+                                                dr[1] = drBill[0].ToString();
                                                 dr[2] = 1;
                                                 dr[3] = 1;
                                                 dtResultTable2.Rows.Add(dr);
@@ -418,7 +419,8 @@ namespace Ralvator.Agent.Dll.Core
 
                                     for (int i = 0; i < dtDetailPayList.Rows.Count; i++)
                                     {
-                                        if (i % 10 == 0 && tempTable.Rows[int.Parse(PayEBillflag.Split(',')[i / 10])]["공급가액"].ToString().Trim().Length > 0)
+                                        System.Data.DataRow drBill = tempTable.Rows[int.Parse(PayEBillflag.Split(',')[i / 10])];
+                                        if (i % 10 == 0 && drBill["공급가액"].ToString().Trim().Length > 0)
                                         {
                                             if (!byHandSumFlag && i != 0)
                                             {
@@ -428,12 +430,12 @@ namespace Ralvator.Agent.Dll.Core
                                             dr = dtResultTable2.NewRow();
 
                                             dr[0] = System.DateTime.Now.ToString("yyyyMMdd") + (++PayEBillID).ToString().PadLeft(7, '0');
-                                            dr[1] = tempTable.Rows[int.Parse(PayEBillflag.Split(',')[i / 10])][0].ToString();
+                                            dr[1] = drBill[0].ToString();
                                             dr[2] = 3;
                                             dr[3] = 99;
                                             dr[4] = "합계";
-                                            dr[11] = tempTable.Rows[int.Parse(PayEBillflag.Split(',')[i / 10])]["공급가액"].ToString();
-                                            dr[12] = tempTable.Rows[int.Parse(PayEBillflag.Split(',')[i / 10])]["세액"].ToString();
+                                            dr[11] = drBill["공급가액"].ToString();
+                                            dr[12] = drBill["세액"].ToString();
 
                                             dtResultTable2.Rows.Add(dr);//합계행을 품목정보에 추가한다.
                                             inSumDr = dtResultTable2.Rows.Count - 1;//합계행의 인덱스를 저장한다.
@@ -457,7 +459,7 @@ namespace Ralvator.Agent.Dll.Core
                                         if (!byInputSumFlag)
                                         {
                                             dr[0] = System.DateTime.Now.ToString("yyyyMMdd") + (++PayEBillID).ToString().PadLeft(7, '0');
-                                            dr[1] = tempTable.Rows[int.Parse(PayEBillflag.Split(',')[i / 10])][0].ToString();
+                                            dr[1] = drBill[0].ToString();
                                             dr[2] = 1;
                                             dr[3] = 1;
                                             dtResultTable2.Rows.Add(dr);

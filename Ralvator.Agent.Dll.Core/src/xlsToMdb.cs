@@ -1180,16 +1180,17 @@ namespace Ralvator.Agent.Dll.Core
                                 int num = 0;
                                 for (int iii = 0; iii < dtReal21.Rows.Count; iii++)
                                 {
-                                    if (iii % 10 == 0 && dtLoadXls.Rows[int.Parse(strSuccQuery.Split(',')[iii / 10])]["공급가액"].ToString().Trim().Length > 0)
+                                    DataRow drBill = dtLoadXls.Rows[int.Parse(strSuccQuery.Split(',')[iii / 10])];
+                                    if (iii % 10 == 0 && drBill["공급가액"].ToString().Trim().Length > 0)
                                     {
                                         drw21 = dtReal51.NewRow();
                                         drw21[0] = DateTime.Now.ToString("yyyyMMdd") + (++num).ToString().PadLeft(7, '0');
-                                        drw21[1] = dtLoadXls.Rows[int.Parse(strSuccQuery.Split(',')[iii / 10])][0].ToString();
+                                        drw21[1] = drBill[0].ToString();
                                         drw21[2] = 3;
                                         drw21[3] = 99;
                                         drw21[4] = "합계";
-                                        drw21[11] = dtLoadXls.Rows[int.Parse(strSuccQuery.Split(',')[iii / 10])]["공급가액"].ToString();
-                                        drw21[12] = dtLoadXls.Rows[int.Parse(strSuccQuery.Split(',')[iii / 10])]["세액"].ToString();
+                                        drw21[11] = drBill["공급가액"].ToString();
+                                        drw21[12] = drBill["세액"].ToString();
                                     }
                                     drw21 = dtReal51.NewRow();
                                     bool space = false;
@@ -1206,7 +1207,7 @@ namespace Ralvator.Agent.Dll.Core
                                     if (!space)
                                     {
                                         drw21[0] = DateTime.Now.ToString("yyyyMMdd") + (++num).ToString().PadLeft(7, '0');
-                                        drw21[1] = dtLoadXls.Rows[int.Parse(strSuccQuery.Split(',')[iii / 10])][0].ToString();
+                                        drw21[1] = drBill[0].ToString();
                                         drw21[2] = 1;
                                         drw21[3] = 1;
                                         dtReal51.Rows.Add(drw21);
