@@ -182,8 +182,10 @@ namespace Ralvator.Agent.Dll.Core
         /// <summary>
         /// Full import pipeline: map the columns, validate each row, merge the per-document status,
         /// build the link rows, copy everything into the .mdb, then optionally rename the source.
-        /// Every failure path reports 100% and returns a message that ends in a bracketed step code
-        /// instead of throwing. Success returns a summary of the counts.
+        /// Every failure path after the file is read reports 100% and returns a message that ends
+        /// in a bracketed step code instead of throwing. A file that can't be read into a table
+        /// (an empty one, or a record with more fields than the header) throws, and the caller
+        /// shows that as a failed import. Success returns a summary of the counts.
         /// </summary>
         public string TxtImportToMdb(String pFileName, String strSheetName, System.ComponentModel.BackgroundWorker ImportBGW, bool bValidation, bool bBackup, String strMDBFileName)
         {
@@ -252,7 +254,7 @@ namespace Ralvator.Agent.Dll.Core
             }
             else if (i_BookType == 2)
             {
-                strSheetNames = new string[] { "DealSpecEBill_Small" };
+                strSheetNames = new string[] { "DealSpecEBill" };
             }
             else if (i_BookType == 3)
             {
@@ -292,7 +294,9 @@ namespace Ralvator.Agent.Dll.Core
                     // no caption in the file matched it.
                     DataTable xlxmlrefDt = getxlxmlrefDt(ExcelRefDt, dtOriginExcel, xc, sheetName);
 
-                    DataRow CheckRow = xlxmlrefDt.NewRow();
+                    // The map has no row when the column counts differ; the second pass reports
+                    // that as [1].
+                    DataRow CheckRow = xlxmlrefDt.Rows.Count > 0 ? xlxmlrefDt.Rows[0] : xlxmlrefDt.NewRow();
 
                     for (int i = 0; i <= xlxmlrefDt.Columns.Count - 1; i++)
                     {
@@ -1182,7 +1186,9 @@ namespace Ralvator.Agent.Dll.Core
             }
 
 
-            if (strResult != "")
+            // Some checks start their result with a header line, so only a result that holds a
+            // message line counts as a failure.
+            if (strResult.Contains("\r\n"))
             {
                 user_SetLog(swLogInfo, "-- SealeEBill [ " + iRow.ToString() + " ] --" + strResult);
                 bChk = true;
@@ -1440,8 +1446,8 @@ namespace Ralvator.Agent.Dll.Core
 
             string strResult = "";
 
-            // The header is set before any check, so this method never returns "". getRowCheck
-            // counts any non-empty result as a failure.
+            // The header is set before any check. getRowCheck counts a result as a failure only
+            // when a message line follows it.
             strResult = "-- EBillDetail [ " + iRow.ToString() + " ] --";
 
             strColname = "fromdate";
@@ -1892,7 +1898,9 @@ namespace Ralvator.Agent.Dll.Core
                     }
                     catch
                     {
-                        return 1;
+                        // The first failed insert is passed on to the caller, which reports
+                        // error [11].
+                        throw;
                     }
                 }
             }

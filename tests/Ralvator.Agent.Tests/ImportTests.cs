@@ -48,10 +48,10 @@ namespace Ralvator.Agent.Tests
                 .ToList();
         }
 
-        /// <summary>SaleEBill_Small 양식의 CSV (첫 줄 표시제목).</summary>
-        private static void WriteCsv(string path, params Dictionary<string, string>[] invoices)
+        /// <summary>한 시트 양식의 CSV (첫 줄 표시제목).</summary>
+        private static void WriteCsv(string path, string sheet, params Dictionary<string, string>[] invoices)
         {
-            var layout = Layout("SaleEBill_Small");
+            var layout = Layout(sheet);
             StringBuilder sb = new StringBuilder(string.Join(",", layout.Select(x => x.Key)) + "\r\n");
             foreach (Dictionary<string, string> v in invoices)
                 sb.Append(string.Join(",", layout.Select(x => v.ContainsKey(x.Value) ? v[x.Value] : "")) + "\r\n");
@@ -200,7 +200,7 @@ namespace Ralvator.Agent.Tests
             string csv = Path.Combine(dir, "bills.csv");
             Dictionary<string, string> bad = Invoice("T002");
             bad["coregno"] = "12345";
-            WriteCsv(csv, Invoice("T001"), bad);
+            WriteCsv(csv, "SaleEBill_Small", Invoice("T001"), bad);
 
             UiDriver ui = Import(true, csv, false);
 
@@ -218,10 +218,42 @@ namespace Ralvator.Agent.Tests
             string conf = Path.Combine(RunTree.Conf, "AgentConfig.xml");
             File.WriteAllText(conf, File.ReadAllText(conf).Replace("<Format>CSVDelimited<", "<Format>TabDelimited<"));
             string tab = Path.Combine(dir, "tabbed.txt");
-            WriteCsv(tab, Invoice("T003"));
+            WriteCsv(tab, "SaleEBill_Small", Invoice("T003"));
             File.WriteAllText(tab, File.ReadAllText(tab).Replace(",", "\t"));
             Import(true, tab, false);
             Assert.Equal("T003", Column(Query(Path.Combine(dir, "tabbed.mdb"), "select resseq from SaleEBill"), "resseq"));
+        }
+
+        [Fact]
+        public void TextUpload_StatementAndPaySlip_UnknownCaption_AndTheSameFileTwice()
+        {
+            RunTree.Reset();
+            string dir = Dir("import_txt_docs");
+            BackgroundWorker bgw = new BackgroundWorker { WorkerReportsProgress = true };
+            Dictionary<string, string> doc = new Dictionary<string, string>
+            {
+                { "seqid", "S001" }, { "dockind", "04" }, { "docattr", "N" }, { "ebillkind", "1" }, { "pubdate", DateTime.Today.ToString("yyyyMMdd") },
+                { "systemcode", "TACS" }, { "coregno", "1234567890" }, { "reccoregno", "1098765432" }, { "supprice", "1000" }, { "pubkind", "N" }
+            };
+            string spec = Path.Combine(dir, "spec.csv");
+            string pay = Path.Combine(dir, "pay.csv");
+            string unknown = Path.Combine(dir, "unknown.csv");
+            WriteCsv(spec, "DealSpecEBill", doc);
+            WriteCsv(pay, "PayEBill", doc);
+            WriteCsv(unknown, "SaleEBill_Small", Invoice("U001"));
+            File.WriteAllText(unknown, File.ReadAllText(unknown).Replace(",비고,", ",메모,"));
+
+            // 거래명세서, 입금표: 검증을 통과한 문서가 그 표에 들어간다
+            Assert.Contains("[DealSpecEBill] 성공 : 1건, 실패 : 0건", new TxtToMdbV6().TxtImportToMdb(spec, "DealspecEBill", bgw, true, false));
+            Assert.Equal("S001", Column(Query(Path.Combine(dir, "spec.mdb"), "select seqid from DealSpecEBill"), "seqid"));
+            Assert.Contains("[PayEBill] 성공 : 1건, 실패 : 0건", new TxtToMdbV6().TxtImportToMdb(pay, "PayEBill", bgw, true, false));
+            // 같은 파일을 다시: 문서가 이미 .mdb 에 있어 넣지 못한 것을 알린다
+            Assert.EndsWith("[11]", new TxtToMdbV6().TxtImportToMdb(pay, "PayEBill", bgw, true, false));
+            // 양식에 없는 표시제목: 그 항목이 없다고 알리고 아무것도 넣지 않는다
+            string msg = new TxtToMdbV6().TxtImportToMdb(unknown, "SaleEBill", bgw, true, false);
+            Assert.Contains("항목(Column)이 없습니다", msg);
+            Assert.EndsWith("[1]", msg);
+            Assert.False(File.Exists(Path.Combine(dir, "unknown.mdb")));
         }
 
         [Fact]
@@ -301,7 +333,7 @@ namespace Ralvator.Agent.Tests
             string dir = Dir("import_down");
             string csv = Path.Combine(dir, "down.csv");
             string xls = Path.Combine(dir, "status.xls");
-            WriteCsv(csv, Invoice("X001"));
+            WriteCsv(csv, "SaleEBill_Small", Invoice("X001"));
             new TxtToMdbV6().TxtImportToMdb(csv, "SaleEBill", new BackgroundWorker { WorkerReportsProgress = true }, true, false);
             DataTable db = new DataTable();
             foreach (string col in new[] { "Connect", "DBKind", "Server" })
@@ -351,7 +383,7 @@ namespace Ralvator.Agent.Tests
             RunTree.Reset();
             string dir = Dir("import_auto");
             string csv = Path.Combine(dir, "auto.csv");
-            WriteCsv(csv, Invoice("A001"));
+            WriteCsv(csv, "SaleEBill_Small", Invoice("A001"));
 
             DataTable set = new DataTable();
             foreach (string col in new[] { "AutoUploadUse", "FileUpLoad", "FileUpLoadPath", "FileUpLoadName" })
