@@ -132,9 +132,9 @@ namespace Ralvator.Agent.Dll.Core
             catch
             {
             }
-            // Kills the launched process if Quit left it running; with thisXlProcessID 0 no normal
-            // process matches, so nothing is killed.
-            bool checkExcel = Process.GetProcesses().Any(x => x.Id == thisXlProcessID);
+            // Kills the launched process if Quit left it running. thisXlProcessID 0 means none was
+            // found, and 0 is the system idle process, so nothing is killed then.
+            bool checkExcel = thisXlProcessID != 0 && Process.GetProcesses().Any(x => x.Id == thisXlProcessID);
             if (checkExcel)
             {
                 Process.GetProcessById(thisXlProcessID).Kill();
@@ -442,11 +442,10 @@ namespace Ralvator.Agent.Dll.Core
             catch
             { }
 
-            // Success needs both a sheet found and the activated sheet's name matching the
-            // request; an empty name returns true only if sNowSheetName is already empty, which a
-            // successful activation never leaves.
+            // Success needs a sheet found and, for a named request, the activated sheet's name
+            // matching it; an empty name succeeds once the first sheet is activated.
             if (wss == null
-                || this.sNowSheetName.ToUpper() != pSheetName.ToUpper()
+                || (pSheetName != "" && this.sNowSheetName.ToUpper() != pSheetName.ToUpper())
                 )
             {
                 return false;

@@ -257,6 +257,26 @@ namespace Ralvator.Agent.Tests
         }
 
         [Fact]
+        public void Workbook_EmptySheetName_IsTheFirstSheet()
+        {
+            RunTree.Reset();
+            string book = Path.Combine(Dir("import_sheet"), "book.xlsx");
+            XSSFWorkbook wb = new XSSFWorkbook();
+            wb.CreateSheet("SaleEBill").CreateRow(1).CreateCell(0).SetCellValue("D001");
+            using (FileStream fs = new FileStream(book, FileMode.Create))
+                wb.Write(fs);
+
+            ExcelController ec = new ExcelController();
+            ec.xlOpen(book);
+            ec.AddComment("", 2, 1, "필수항목 입니다.");
+            ec.xlClose(0);
+
+            using (FileStream fs = new FileStream(book, FileMode.Open, FileAccess.Read))
+                wb = new XSSFWorkbook(fs);
+            Assert.Equal("필수항목 입니다.", wb.GetSheetAt(0).GetRow(1).GetCell(0).CellComment.String.String);
+        }
+
+        [Fact]
         public void Upload_NoFileOrFailingFile_ShowsTheMessage()
         {
             RunTree.Reset();
