@@ -13,7 +13,8 @@ namespace Ralvator.Agent.Window.UI.Core
 {
     /// <summary>
     /// Turns service XML replies into DataTables and string arrays. The public parsers swallow
-    /// parse errors and return partial results, except the DataTable[] overload, which rethrows.
+    /// parse errors and return partial results, except the two xmlToDataset overloads, which
+    /// rethrow.
     /// </summary>
     public class XmlParshing
     {
@@ -204,6 +205,9 @@ namespace Ralvator.Agent.Window.UI.Core
             }
             catch
             {
+                // A reply that lacks <info>, or an element that lacks a required attribute, is
+                // passed on, so the caller never reads a data row as the summary row.
+                throw;
             }
             finally
             {

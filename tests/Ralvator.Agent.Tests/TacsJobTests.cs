@@ -217,6 +217,10 @@ namespace Ralvator.Agent.Tests
             Assert.Equal(2, done);
             Assert.Equal(new[] { "진행중인 작업이 끝나지 않았습니다. 기존 작업을 중단하고 진행하시겠습니까?" }, ui.Messages);
             Assert.Equal(51, Keys("dGViewMass").Count);
+
+            // 필수 속성이 빠진 답은 오류다: 마지막 문서를 요약 줄로 읽게 두지 않는다
+            Assert.ThrowsAny<Exception>(() => new Ralvator.Agent.Window.UI.Core.XmlParshing().xmlToDataset("세금계산서",
+                "<ebconnector_rule><info cocnt=\"1\"><data resseq=\"1\"/><return>01</return></info></ebconnector_rule>", false));
         }
 
         [Fact]
