@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using System.Text;
 
 namespace Ralvator.Agent.Dll.Core
 {
@@ -89,10 +90,10 @@ namespace Ralvator.Agent.Dll.Core
         }
 
         [DllImport(CERT_DLL, SetLastError = true)]
-        public static extern void PCERT_GetCertBuf([MarshalAs(UnmanagedType.LPStr)]string szCertBuf, [MarshalAs(UnmanagedType.I4)]int nCertLen);
+        public static extern void PCERT_GetCertBuf([MarshalAs(UnmanagedType.LPStr)]StringBuilder szCertBuf, [MarshalAs(UnmanagedType.I4)]int nCertLen);
 
         [DllImport(CERT_DLL, SetLastError = true)]
-        public static extern void PCERT_GetPriBuf([MarshalAs(UnmanagedType.LPStr)]string szPriBuf, [MarshalAs(UnmanagedType.I4)]int nPriLen);
+        public static extern void PCERT_GetPriBuf([MarshalAs(UnmanagedType.LPStr)]StringBuilder szPriBuf, [MarshalAs(UnmanagedType.I4)]int nPriLen);
 
         [DllImport(CERT_DLL, SetLastError = true)]
         public static extern int PCERT_GetRetCode();
