@@ -216,7 +216,18 @@ namespace Ralvator.Agent.TacsManager
             {
                 foreach (Process p in myProcesses)
                 {
-                    if (p.ProcessName == "java")
+                    // A process that ended after the list was taken has no name left to read
+                    // under Mono, and reading it throws; such a process is passed over.
+                    string strName;
+                    try
+                    {
+                        strName = p.ProcessName;
+                    }
+                    catch (InvalidOperationException)
+                    {
+                        continue;
+                    }
+                    if (strName == "java")
                     {
                         matchProc = Process.GetProcessById(p.Id);
                         javaStartTime = p.StartTime;
@@ -324,9 +335,10 @@ namespace Ralvator.Agent.TacsManager
             else if (_TacsProcess.HasExited == false)
             {
                 // The old process is killed before getInstance, since a live process would
-                // otherwise keep the old instance.
-                _TacsProcess.Kill();
+                // otherwise keep the old instance. KillTACSPID ends the cmd process and the java
+                // process that it started, as RestartTacs does, so no second TACS keeps running.
                 _TacsProcess.Close();
+                KillTACSPID();
                 _UniqueInstance = null;
                 _UniqueInstance = getInstance();
             }
